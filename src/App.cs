@@ -1,0 +1,7 @@
+using Avalonia;
+
+namespace DralaLix;
+
+public class App : Application
+{
+}
