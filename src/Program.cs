@@ -42,8 +42,9 @@ internal class Program
 
             await builder.StartBrowserAppAsync("out");
         }
-        catch (Exception)
+        catch (Exception e)
         {
+            Console.Error.WriteLine(e);
         }
     }
 
