@@ -14,7 +14,7 @@ internal class Program
     {
         // These imports sit outside the try, so a failed module load ends Main instead of being
         // caught below.
-        var jsUtils = await JSHost.ImportAsync("dralalix/store.js", "./store.js");
+        var store = await JSHost.ImportAsync("dralalix/store.js", "./store.js");
         var helper = await JSHost.ImportAsync("dralalix/helpers.js", "./helpers.js");
         var idb = await JSHost.ImportAsync("dralalix/indexedDb.js", "./indexedDb.js");
 
